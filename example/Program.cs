@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
-using Vector.ODXStudio.PluginInterfaces;
 
 namespace Vector.ODXStudio.PluginInterfaces.Example
 {

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using Vector.ODXStudio.PluginInterfaces;
 using Xunit;
 
 namespace Vector.ODXStudio.PluginInterfaces.Tests
