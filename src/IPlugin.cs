@@ -1,5 +1,3 @@
-using System;
-
 namespace Vector.ODXStudio.PluginInterfaces
 {
   /// <summary>
