@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 namespace Vector.ODXStudio.PluginInterfaces
 {
   /// <summary>
-  /// Common data for menu items (see CodingRulePluginInfo)
+  /// Common data for menu items (see CodingRulePluginItemInfo)
   /// </summary>
   [System.Serializable]
   public class PluginFunctionBase
